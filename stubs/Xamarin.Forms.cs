@@ -8,7 +8,6 @@ using System.Xml.Linq;
 using Xamarin.Forms;
 
 namespace WeldeNor {
-    //Felder, die der Build von Xamarin.Forms aus x:Name in den XAML-Dateien macht
     partial class MainPage {
         WebView webView;
     }

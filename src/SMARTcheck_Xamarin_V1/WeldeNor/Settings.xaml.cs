@@ -23,6 +23,7 @@ namespace WeldeNor {
             await DisplayAlert("Meldung", "Gespeichert.", "ok");
 
             await Navigation.PopAsync();
+            Application.Current.MainPage = new MainPage(edtUrl.Text);
         }
     }
 }
