@@ -10,9 +10,7 @@ namespace WeldeNor {
             InitializeComponent();
 
             //Eingegebene URL aus den Einstellungen der App
-            var url = Preferences.Get("url", "");
-
-            edtUrl.Text = url;
+            edtUrl.Text = Preferences.Get("url", "");
         }
 
 
